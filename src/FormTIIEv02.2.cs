@@ -30,7 +30,7 @@ namespace appTIIE
             mTS(btnPage03, "", "StatusAtual", "");
             //---------------------------------------------------------
             //  TSB_NomeMaquinaSerialNumber_XX
-            mTS(lblHardwareName, "", "IDENTIFICACAO", "");
+            mTS(lblID, "", "IDENTIFICACAO", "");
             mTS(lblHardwareName, "", "HardwareName", "");
             mTS(lblCalibrationDate, "", "CalibrationDate", "");
             mTS(lblFirmwareVersion, "", "FirmwareVersion", "");
