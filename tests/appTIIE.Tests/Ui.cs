@@ -100,6 +100,65 @@ namespace appTIIE.Tests
             return (T)parent.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Answers a file dialog with path; gives back the file name it proposed.</summary>
+        public static string ChooseFile(Form dialog, string path)
+        {
+            ComboBox name = All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+            string proposed = name.Text;
+            name.Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+            return proposed;
+        }
+
+        /// <summary>Types into the dialog's boxes (name, text pairs) and presses its OK; cancels it when it stays open.</summary>
+        public static void Fill(Form dialog, params string[] boxesAndTexts)
+        {
+            for (int i = 0; i < boxesAndTexts.Length; i += 2)
+                Find<TextBox>(dialog, boxesAndTexts[i]).Text = boxesAndTexts[i + 1];
+            Find<Button>(dialog, "btnOK").PerformClick();
+            if (dialog.DialogResult == DialogResult.None)
+                dialog.DialogResult = DialogResult.Cancel;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c))
+                    yield return child;
+            }
+        }
+
+        private static readonly string[] pageControls = { "nudOffsetLeituraSensor", "nudOffsetSaidaCorrente", "nudRangeMinimo", "nudRangeMaximo",
+            "txtPassword", "cmbSaidaCorrente", "cmbVCS", "nudERS", "rdbMDB", "cmbParidade", "rdbPCAPOn" };
+
+        /// <summary>The values of both parameter pages, in the order of blocks 1 and 2.</summary>
+        public static object[] PageValues(FormTIIEv02 form)
+        {
+            return pageControls.Select(name =>
+            {
+                object control = Field<object>(form, name);
+                if (control is NumericUpDown) return (object)((NumericUpDown)control).Value;
+                if (control is ComboBox) return ((ComboBox)control).SelectedIndex;
+                if (control is RadioButton) return ((RadioButton)control).Checked;
+                return ((TextBox)control).Text;
+            }).ToArray();
+        }
+
+        public static void SetPageValues(FormTIIEv02 form, params object[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+            {
+                object control = Field<object>(form, pageControls[i]);
+                if (control is NumericUpDown) ((NumericUpDown)control).Value = (decimal)values[i];
+                else if (control is ComboBox) ((ComboBox)control).SelectedIndex = (int)values[i];
+                else if (control is TextBox) ((TextBox)control).Text = (string)values[i];
+                else if ((bool)values[i]) ((RadioButton)control).Checked = true;
+                else Field<RadioButton>(form, pageControls[i] == "rdbMDB" ? "rdbDNP" : "rdbPCAPOff").Checked = true;
+            }
+        }
+
         public void Dispose()
         {
             timer.Dispose();
