@@ -801,10 +801,9 @@ namespace appTIIE
                 Directory.CreateDirectory(readRegistry("Path") + @"\TIIE");
             }
             sfd.InitialDirectory = readRegistry("Path") + @"\TIIE";
-            // Builds the name from fixed positions in DateTime.Now.ToString(), so it depends on
-            // the culture's date format. With dd/MM/yyyy it gives two-digit year, month and day,
-            // as in "LP" plus yyMMdd plus ".TII".
-            string sNameDateTime = (DateTime.Now.ToString().Substring(8, 2) + DateTime.Now.ToString().Substring(3, 2) + DateTime.Now.ToString().Substring(0, 2));
+            // "LP" plus two-digit year, month and day plus ".TII", whatever the culture's date
+            // format.
+            string sNameDateTime = DateTime.Now.ToString("yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             sfd.FileName = "LP" + sNameDateTime + ".TII";
 
             int[] IDs = { 1, 11 };
