@@ -228,7 +228,7 @@ namespace appTIIE
 
                             // identificar o idioma Culture="pt-BR".
                             string getLanguage = System.Globalization.CultureInfo.CurrentUICulture.Name;
-                            // Only pt-BR and en-US produce a report. For any other UI culture the
+                            // pt-BR, en-US and es-ES produce a report. For any other UI culture the
                             // text box stays empty, but the reset and save buttons below are still
                             // enabled.
                             switch (getLanguage)
@@ -236,8 +236,8 @@ namespace appTIIE
                                 //Português
                                 case "pt-BR":
                                     {
-                                        // The en-US branch repeats this layout and the same bit
-                                        // order, so changes must be made in both.
+                                        // The en-US and es-ES branches repeat this layout and the
+                                        // same bit order, so changes must be made in all three.
                                         txtResult.Text = "";
                                         txtResult.Text += "IDENTIFICAÇÃO DO EQUIPAMENTO ========== ========== ========== ========== ========== ========== ========== ==========" + Environment.NewLine;
                                         txtResult.Text += "Modelo do equipamento .....................................: TIIE - Transdutor Isolado Inteligente Electron" + Environment.NewLine;
@@ -341,6 +341,53 @@ namespace appTIIE
                                     }
 
                                     txtResult.Text += " - Temperature Measurement ................................: " + sValorSensor + Environment.NewLine;
+
+                                    break;
+                                // Español.
+                                case "es-ES":
+
+                                    txtResult.Text = "";
+                                    txtResult.Text += "IDENTIFICACIÓN DEL EQUIPO ========== ========== ========== ========== ========== ========== ========== ==========" + Environment.NewLine;
+                                    txtResult.Text += "Modelo del equipo .........................................: TIIE - Transductor Aislado Inteligente Electron" + Environment.NewLine;
+                                    txtResult.Text += "Versión del firmware ......................................: " + sVersaoFirmware + Environment.NewLine;
+
+                                    txtResult.Text += Environment.NewLine;
+                                    txtResult.Text += "ESTADO DE LOS SENSORES ======== ========== ========== ========== ========== ========== ========== ========== ==========" + Environment.NewLine;
+
+                                    txtResult.Text += " - Valor máximo de lectura alcanzado por el sensor ........: " + ((Convert.ToDecimal(sBufferIn[0]) - 2000) / 10).ToString() + " °C" + Environment.NewLine;
+                                    txtResult.Text += " - Valor mínimo de lectura alcanzado por el sensor ........: " + ((Convert.ToDecimal(sBufferIn[1]) - 2000) / 10).ToString() + " °C" + Environment.NewLine;
+
+                                    sBits = Convert.ToString(Convert.ToInt16(sBufferIn[2]), 2).PadLeft(8, '0');
+                                    if (sBufferIn[2] != "0")
+                                    {
+                                        txtResult.Text += " - Condiciones de fallas ..................................: Accionado" + Environment.NewLine;
+
+                                        if (sBits.Substring(7, 1) == "1") txtResult.Text += "   - Falla de lectura del sensor    " + Environment.NewLine;
+                                        if (sBits.Substring(6, 1) == "1") txtResult.Text += "   - Sensor en cortocircuito a GND  " + Environment.NewLine;
+                                        if (sBits.Substring(5, 1) == "1") txtResult.Text += "   - Sensor en cortocircuito a VCC  " + Environment.NewLine;
+                                        if (sBits.Substring(4, 1) == "1") txtResult.Text += "   - Sensor en cortocircuito        " + Environment.NewLine;
+                                        if (sBits.Substring(3, 1) == "1") txtResult.Text += "   - Sensor abierto                 " + Environment.NewLine;
+                                        if (sBits.Substring(2, 1) == "1") txtResult.Text += "   - ..............................." + Environment.NewLine;
+                                        if (sBits.Substring(1, 1) == "1") txtResult.Text += "   - Falla de configuración en el CI RTD" + Environment.NewLine;
+                                        if (sBits.Substring(0, 1) == "1") txtResult.Text += "   - ..............................." + Environment.NewLine;
+
+                                    }
+                                    else
+                                    {
+                                        txtResult.Text += " - Condiciones de fallas ..................................: No hay fallas" + Environment.NewLine;
+                                    }
+
+                                    sValorSensor = string.Empty;
+                                    if (sBits.Substring(7, 1) == "1") //Verifica falha de leitura do sensor
+                                    {
+                                        sValorSensor = "Apagado";
+                                    }
+                                    else
+                                    {
+                                        sValorSensor = ((Convert.ToDecimal(sBufferIn[3]) - 2000) / 10).ToString() + " °C";
+                                    }
+
+                                    txtResult.Text += " - Medición de temperatura ................................: " + sValorSensor + Environment.NewLine;
 
                                     break;
                                 default:

@@ -32,5 +32,21 @@ namespace appTIIE.Tests
                 Assert.Empty(ui.Messages);
             }
         }
+
+        [Fact]
+        public void SpanishFlagGivesASpanishStatusReport()
+        {
+            using (var ui = new Ui())
+            {
+                FormTIIEv02 form = ui.OpenIdentified();
+
+                Ui.Call(form, "pnlFlagSpain_Click", Ui.Field<Panel>(form, "pnlFlagSpain"), EventArgs.Empty);
+                Ui.Field<Button>(form, "btnStatusRun").PerformClick();
+
+                Assert.Equal("2", form.readRegistry("LanguageNumberTIIE"));
+                Assert.Equal("Leer estado", Ui.Field<Button>(form, "btnStatusRun").Text);
+                Assert.Contains(" - Medición de temperatura ................................: " + 25.3m + " °C", Ui.Field<TextBox>(form, "txtResult").Text);
+            }
+        }
     }
 }

@@ -32,6 +32,7 @@ namespace appTIIE.Tests
         {
             // Tests start in Portuguese, the program's own language.
             Registry.CurrentUser.CreateSubKey(@"SOFTWARE\ELECTRON").SetValue("LanguageNumberTIIE", 1);
+            Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
             timer.Interval = 50;
             timer.Tick += delegate
             {
