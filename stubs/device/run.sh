@@ -21,14 +21,12 @@ if [ "${DEVICE:-}" != none ]; then
     while [ ! -s "$work/pty" ]; do kill -0 "$sim"; sleep 0.1; done
     PTY=$(cat "$work/pty")
 fi
-export PTY SystemRoot=/ LD_PRELOAD="$work/ptyioctl.so${LD_PRELOAD:+:$LD_PRELOAD}"
-set +e
+mkdir "$work/dev"
+export PTY DEV="$work/dev" SystemRoot=/ LD_PRELOAD="$work/ptyioctl.so${LD_PRELOAD:+:$LD_PRELOAD}"
 unshare -m sh -c '
-    d=$(mktemp -d); mount -t tmpfs none "$d"
+    d=$DEV; mount -t tmpfs none "$d"
     for n in null zero random urandom tty; do touch "$d/$n"; mount --bind /dev/$n "$d/$n"; done
     mkdir "$d/pts" "$d/shm"; mount --bind /dev/pts "$d/pts"; mount --bind /dev/shm "$d/shm"
     ln -s pts/ptmx "$d/ptmx"; ln -s /proc/self/fd "$d/fd"
     if [ -n "$PTY" ]; then ln -s "$PTY" "$d/ttyUSB0"; fi
     mount --move "$d" /dev; exec "$@"' sh "$@"
-status=$?
-exit $status
