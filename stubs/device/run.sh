@@ -11,6 +11,7 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd)
 work=$(mktemp -d)
 trap 'kill $sim 2>/dev/null || true; rm -rf "$work"' EXIT
+trap 'exit 1' HUP INT TERM
 cc -shared -fPIC -O2 -o "$work/ptyioctl.so" "$here/ptyioctl.c" -ldl
 PTY=
 sim=
