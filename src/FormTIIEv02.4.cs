@@ -323,10 +323,10 @@ namespace appTIIE
                             sBufferIn += System.Convert.ToString(System.Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
                             sBufferIn += System.Convert.ToString(System.Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
                             iNumeroSerie = System.Convert.ToInt32(sBufferIn, 2);
-                            // The date is parsed from three byte values joined with "/", so the
-                            // field order comes from the current culture. An impossible
-                            // combination throws FormatException.
-                            dCalibragem = System.Convert.ToDateTime(buffer[7].ToString() + "/" + buffer[8].ToString() + "/" + buffer[9].ToString());
+                            // The date is parsed from three byte values joined with "/", day
+                            // first (pt-BR) as the device sends it, whatever the machine's culture.
+                            // An impossible combination throws FormatException.
+                            dCalibragem = System.Convert.ToDateTime(buffer[7].ToString() + "/" + buffer[8].ToString() + "/" + buffer[9].ToString(), new System.Globalization.CultureInfo("pt-BR"));
 
                             if (buffer.Length == 14)
                             {
@@ -352,8 +352,8 @@ namespace appTIIE
                             sBufferIn += System.Convert.ToString(System.Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
                             iNumeroSerie = System.Convert.ToInt32(sBufferIn, 2);
 
-                            dCalibragem = System.Convert.ToDateTime(buffer[7].ToString() + "/" + buffer[8].ToString() + "/" + buffer[9].ToString());
-                            dFabricacao = System.Convert.ToDateTime(buffer[7].ToString() + "/" + buffer[8].ToString() + "/" + buffer[9].ToString());
+                            dCalibragem = System.Convert.ToDateTime(buffer[7].ToString() + "/" + buffer[8].ToString() + "/" + buffer[9].ToString(), new System.Globalization.CultureInfo("pt-BR"));
+                            dFabricacao = System.Convert.ToDateTime(buffer[7].ToString() + "/" + buffer[8].ToString() + "/" + buffer[9].ToString(), new System.Globalization.CultureInfo("pt-BR"));
                             iModoTransmissao = System.Convert.ToInt16(buffer[10]);
                             // Hardware and firmware versions in the 31-byte reply are shown as hex
                             // digits. Bytes 0x01 and 0x0A give "1.A".

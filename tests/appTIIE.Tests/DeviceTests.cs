@@ -178,6 +178,26 @@ namespace appTIIE.Tests
         }
 
         [Fact]
+        public void VerificaPacoteReadsTheCalibrationDateDayFirstInAnyCulture()
+        {
+            var form = new FormTIIEv02();
+            // The same answer calibrated 20/3/24.
+            byte[] answer = { 0xD2, 0x00, 0x09, 0x51, 0x01, 0xE2, 0x40, 0x14, 0x03, 0x18, 0x02, 0x01, 0x07, 0x80 };
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(1, form.VerificaPacote(answer, 210, answer.Length));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Equal(new DateTime(2024, 3, 20), form.DCalibragem);
+        }
+
+        [Fact]
         public void ExtracaoTakesOneOrTwoBytesAValueLowByteFirst()
         {
             var form = new FormTIIEv02();
