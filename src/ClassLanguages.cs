@@ -101,7 +101,7 @@ namespace appTIIE
                 // Separators are skipped because they carry no text to localize.
                 if (col[i].GetType() != typeof(System.Windows.Forms.ToolStripSeparator))
                 {
-                    ToolStripItem sub_item = (ToolStripMenuItem)col[i];
+                    ToolStripItem sub_item = col[i];
                     if (sub_item.GetType() == typeof(System.Windows.Forms.ToolStripMenuItem))
                     {
                         ToolStripMenuItem sub_item_menu = (ToolStripMenuItem)sub_item;
@@ -120,7 +120,7 @@ namespace appTIIE
             {
                 if (col[i].GetType() != typeof(System.Windows.Forms.ToolStripSeparator))
                 {
-                    ToolStripItem sub_item = (ToolStripButton)col[i];
+                    ToolStripItem sub_item = col[i];
                     res.ApplyResources(sub_item, sub_item.Name, lang);
                 }
             }

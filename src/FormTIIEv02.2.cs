@@ -369,8 +369,8 @@ namespace appTIIE
                         sPort = Ports;
                         int iExit = makeConnectionTX();
                         
-                        // No reply on this port. An earlier identification is cleared here, so
-                        // only the last port probed decides the panel state.
+                        // No reply on this port. An earlier identification is cleared here; the
+                        // scan stops at the first port that answers, so that port keeps it.
                         if (iExit == 0)
                         {
                             if (bAlreadyIdentified == true)
@@ -407,6 +407,7 @@ namespace appTIIE
                                 bAlreadyIdentified = true;
                                 makeIdentificationPanel();
                             }
+                            break;
                         }
                     }
                     Cursor.Current = Cursors.Default;
@@ -812,6 +813,7 @@ namespace appTIIE
 
 
             Cursor.Current = Cursors.WaitCursor;
+            TextWriter txtWriter = null;
             try
             {
                 int iLoopPacket = 2;
@@ -822,7 +824,7 @@ namespace appTIIE
                 string sPath = readRegistry("Path") + "\\TIIE\\TIIETxView.txt";
                 // The log is emptied first, so it holds only this send.
                 File.WriteAllText(sPath, string.Empty);
-                TextWriter txtWriter = new StreamWriter(sPath, true);
+                txtWriter = new StreamWriter(sPath, true);
                 int iCounterPackage = 1;
 
                 listDataToRead01.Clear();
@@ -937,10 +939,6 @@ namespace appTIIE
                     string sMensagem = ClassLanguages.RetornaMensagem("NenhumSucesso");
                     MessageBox.Show(sMensagem, ClassLanguages.RetornaMensagem("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-
-                // This Close runs only if nothing threw. The finally block closes just the serial
-                // port.
-                txtWriter.Close();
             }
             catch (System.Exception ex)
             {
@@ -949,6 +947,9 @@ namespace appTIIE
             }
             finally
             {
+                // The log is closed whether or not the send threw.
+                if (txtWriter != null)
+                    txtWriter.Close();
                 Cursor.Current = Cursors.Default;
                 if (mySerialPort.IsOpen)
                     mySerialPort.Close();

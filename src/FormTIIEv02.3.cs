@@ -247,7 +247,7 @@ namespace appTIIE {
             dtForExport.Columns.Add("Descricao", typeof(System.String));
             dtForExport.Columns.Add("Valor", typeof(System.String));
 
-            dtForExport.Rows.Add(new object[] {0, "", "", "Configuração da Saída de Corrente", ""});
+            dtForExport.Rows.Add(new object[] {0, "", "", mTR("ConfiguracaoSaidaCorrente"), ""});
 
             String output = "";
             if (System.Convert.ToInt32(this.cmbSaidaCorrente.SelectedIndex) == 0) {
@@ -265,15 +265,15 @@ namespace appTIIE {
             if (System.Convert.ToInt32(this.cmbSaidaCorrente.SelectedIndex) == 4) {
                 output = ClassLanguages.RetornaMensagem("Saida4a20mA");
             }
-            dtForExport.Rows.Add(new object[] { 1, "", " ", "   Tipo de Saídas analógicas", output });
-            dtForExport.Rows.Add(new object[] { 2, "", " ", "   Range de corrente - Máxima", this.nudRangeMaximo.Value.ToString() + "°C" });
-            dtForExport.Rows.Add(new object[] { 3, "", " ", "   Range de corrente - Mínima", this.nudRangeMinimo.Value.ToString() + "°C" });
-            dtForExport.Rows.Add(new object[] { 4, "", " ", "   Offset da Leitura do sensor", this.nudOffsetLeituraSensor.Value.ToString() + "°C" });
-            dtForExport.Rows.Add(new object[] { 5, "", " ", "   Offset da Saída de Corrente", this.nudOffsetSaidaCorrente.Value.ToString() + "mA" });
+            dtForExport.Rows.Add(new object[] { 1, "", " ", "   " + mTR("TipoSaidaCorrente"), output });
+            dtForExport.Rows.Add(new object[] { 2, "", " ", "   " + mTR("RangeCorrente") + " - " + mTR("Maxima"), this.nudRangeMaximo.Value.ToString() + "°C" });
+            dtForExport.Rows.Add(new object[] { 3, "", " ", "   " + mTR("RangeCorrente") + " - " + mTR("Minima"), this.nudRangeMinimo.Value.ToString() + "°C" });
+            dtForExport.Rows.Add(new object[] { 4, "", " ", "   " + mTR("OffsetLeituraSensor"), this.nudOffsetLeituraSensor.Value.ToString() + "°C" });
+            dtForExport.Rows.Add(new object[] { 5, "", " ", "   " + mTR("OffsetSaidaCorrente"), this.nudOffsetSaidaCorrente.Value.ToString() + "mA" });
             dtForExport.Rows.Add(new object[] { 6, "", " ", "", "" });
             
-            dtForExport.Rows.Add(new object[] { 10, "", "", "Configuração da RS485", ""});
-            dtForExport.Rows.Add(new object[] { 11, "", " ", "   Protocolo de comunicação", System.Convert.ToBoolean(this.rdbDNP.Checked) ? "DNP3.0" : "MODBUS" });
+            dtForExport.Rows.Add(new object[] { 10, "", "", mTR("ConfiguracaoRS485"), ""});
+            dtForExport.Rows.Add(new object[] { 11, "", " ", "   " + mTR("ProtocoloComunicacao"), System.Convert.ToBoolean(this.rdbDNP.Checked) ? "DNP3.0" : "MODBUS" });
 
             String output1 = "";
             if (System.Convert.ToInt32(this.cmbVCS.SelectedIndex) == 0) {
@@ -297,18 +297,18 @@ namespace appTIIE {
             if (System.Convert.ToInt32(this.cmbVCS.SelectedIndex) == 6) {
                 output1 = "57600 bps";
             }
-            dtForExport.Rows.Add(new object[] { 12, "", " ", "   Velocidade da Comunicação Serial", output1 });
+            dtForExport.Rows.Add(new object[] { 12, "", " ", "   " + mTR("VelocidadeComunicacaoSerial"), output1 });
 
             String output2 = "";
             if (System.Convert.ToBoolean(this.rdbPCAPOn.Checked)) {
-                output2 = "Habilitado";
+                output2 = mTR("Habilitado");
             }
             if (System.Convert.ToBoolean(this.rdbPCAPOff.Checked)) {
-                output2 = "Desabilitado";
+                output2 = mTR("Desabilitado");
             }
-            dtForExport.Rows.Add(new object[] { 13, "", " ", "   Proteção Contra Alteração de Parâmetros", output2 });
+            dtForExport.Rows.Add(new object[] { 13, "", " ", "   " + mTR("ProtecaoContraAlteracaoParametros"), output2 });
 
-            dtForExport.Rows.Add(new object[] { 14, "", " ", "   Endereço de Rede Serial.", this.nudERS.Value.ToString() });
+            dtForExport.Rows.Add(new object[] { 14, "", " ", "   " + mTR("EnderecoRedeSerial"), this.nudERS.Value.ToString() });
 
             String output3 = "";
             if (System.Convert.ToInt32(this.cmbParidade.SelectedIndex) == 0) {
@@ -320,9 +320,9 @@ namespace appTIIE {
             if (System.Convert.ToInt32(this.cmbParidade.SelectedIndex) == 2) {
                 output3 = ClassLanguages.RetornaMensagem("Impar");
             }
-            dtForExport.Rows.Add(new object[] { 15, "", " ", "   Paridade no protocolo de comunicação", output3 });
+            dtForExport.Rows.Add(new object[] { 15, "", " ", "   " + mTR("ParidadeProtocoloComunicacao"), output3 });
 
-            dtForExport.Rows.Add(new object[] { 16, "", " ", "   Lembrete de Senha", this.txtPassword.Text });
+            dtForExport.Rows.Add(new object[] { 16, "", " ", "   " + mTR("LembreteSenha"), this.txtPassword.Text });
 
             dtForExport.TableName = "ParameterizationTable";
             return dtForExport;
@@ -336,7 +336,7 @@ namespace appTIIE {
             dtForExport.Columns.Add("Descricao", typeof(System.String));
             dtForExport.Columns.Add("Valor", typeof(System.String));
 
-            dtForExport.Rows.Add(new object[] { 0, "", "", "Configuração da Saída de Corrente", "" });
+            dtForExport.Rows.Add(new object[] { 0, "", "", mTR("ConfiguracaoSaidaCorrente"), "" });
 
             String output = "";
             if (System.Convert.ToInt32(this.cmbSaidaCorrente.SelectedIndex) == 0) {
@@ -354,15 +354,15 @@ namespace appTIIE {
             if (System.Convert.ToInt32(this.cmbSaidaCorrente.SelectedIndex) == 4) {
                 output = ClassLanguages.RetornaMensagem("Saida4a20mA");
             }
-            dtForExport.Rows.Add(new object[] { 1, "", " ", "   Tipo de Saídas analógicas", output });
-            dtForExport.Rows.Add(new object[] { 2, "", " ", "   Range de corrente - Máxima", this.nudRangeMaximo.Value.ToString() + "°C" });
-            dtForExport.Rows.Add(new object[] { 3, "", " ", "   Range de corrente - Mínima", this.nudRangeMinimo.Value.ToString() + "°C" });
-            dtForExport.Rows.Add(new object[] { 4, "", " ", "   Offset da Leitura do sensor", this.nudOffsetLeituraSensor.Value.ToString() + "°C" });
-            dtForExport.Rows.Add(new object[] { 5, "", " ", "   Offset da Saída de Corrente", this.nudOffsetSaidaCorrente.Value.ToString() + "mA" });
+            dtForExport.Rows.Add(new object[] { 1, "", " ", "   " + mTR("TipoSaidaCorrente"), output });
+            dtForExport.Rows.Add(new object[] { 2, "", " ", "   " + mTR("RangeCorrente") + " - " + mTR("Maxima"), this.nudRangeMaximo.Value.ToString() + "°C" });
+            dtForExport.Rows.Add(new object[] { 3, "", " ", "   " + mTR("RangeCorrente") + " - " + mTR("Minima"), this.nudRangeMinimo.Value.ToString() + "°C" });
+            dtForExport.Rows.Add(new object[] { 4, "", " ", "   " + mTR("OffsetLeituraSensor"), this.nudOffsetLeituraSensor.Value.ToString() + "°C" });
+            dtForExport.Rows.Add(new object[] { 5, "", " ", "   " + mTR("OffsetSaidaCorrente"), this.nudOffsetSaidaCorrente.Value.ToString() + "mA" });
             dtForExport.Rows.Add(new object[] { 6, "", " ", "", "" });
             
-            dtForExport.Rows.Add(new object[] { 10, "", "", "Configuração da RS485", "" });
-            dtForExport.Rows.Add(new object[] { 11, "", " ", "   Protocolo de comunicação", System.Convert.ToBoolean(this.rdbDNP.Checked) ? "DNP3.0" : "MODBUS" });
+            dtForExport.Rows.Add(new object[] { 10, "", "", mTR("ConfiguracaoRS485"), "" });
+            dtForExport.Rows.Add(new object[] { 11, "", " ", "   " + mTR("ProtocoloComunicacao"), System.Convert.ToBoolean(this.rdbDNP.Checked) ? "DNP3.0" : "MODBUS" });
 
             String output1 = "";
             if (System.Convert.ToInt32(this.cmbVCS.SelectedIndex) == 0) {
@@ -386,18 +386,18 @@ namespace appTIIE {
             if (System.Convert.ToInt32(this.cmbVCS.SelectedIndex) == 6) {
                 output1 = "57600 bps";
             }
-            dtForExport.Rows.Add(new object[] { 12, "", " ", "   Velocidade da Comunicação Serial", output1 });
+            dtForExport.Rows.Add(new object[] { 12, "", " ", "   " + mTR("VelocidadeComunicacaoSerial"), output1 });
 
             String output2 = "";
             if (System.Convert.ToBoolean(this.rdbPCAPOn.Checked)) {
-                output2 = "Habilitado";
+                output2 = mTR("Habilitado");
             }
             if (System.Convert.ToBoolean(this.rdbPCAPOff.Checked)) {
-                output2 = "Desabilitado";
+                output2 = mTR("Desabilitado");
             }
-            dtForExport.Rows.Add(new object[] { 13, "", " ", "   Proteção Contra Alteração de Parâmetros", output2 });
+            dtForExport.Rows.Add(new object[] { 13, "", " ", "   " + mTR("ProtecaoContraAlteracaoParametros"), output2 });
 
-            dtForExport.Rows.Add(new object[] { 14, "", " ", "   Endereço de Rede Serial.", this.nudERS.Value.ToString() });
+            dtForExport.Rows.Add(new object[] { 14, "", " ", "   " + mTR("EnderecoRedeSerial"), this.nudERS.Value.ToString() });
 
             String output3 = "";
             if (System.Convert.ToInt32(this.cmbParidade.SelectedIndex) == 0) {
@@ -409,9 +409,9 @@ namespace appTIIE {
             if (System.Convert.ToInt32(this.cmbParidade.SelectedIndex) == 2) {
                 output3 = ClassLanguages.RetornaMensagem("Impar");
             }
-            dtForExport.Rows.Add(new object[] { 15, "", " ", "   Paridade no protocolo de comunicação", output3 });
+            dtForExport.Rows.Add(new object[] { 15, "", " ", "   " + mTR("ParidadeProtocoloComunicacao"), output3 });
 
-            dtForExport.Rows.Add(new object[] { 16, "", " ", "   Lembrete de Senha", this.txtPassword.Text });
+            dtForExport.Rows.Add(new object[] { 16, "", " ", "   " + mTR("LembreteSenha"), this.txtPassword.Text });
             dtForExport.TableName = "ParameterizationTable";
             return dtForExport;
         }
@@ -744,8 +744,9 @@ namespace appTIIE {
 
                 //If there is a missing registry field, create it
                 if (missingRegistryEntries.Count > 0) {
-                    // The key was opened read-only, so it is opened again for writing before any
-                    // value is set.
+                    // The key was opened read-only, so it is closed and opened again for writing
+                    // before any value is set.
+                    rkApp.Close();
                     rkApp = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(keyName);
 
                     if (missingRegistryEntries.IndexOf("Path") != -1) {

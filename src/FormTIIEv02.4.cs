@@ -550,15 +550,16 @@ namespace appTIIE
                         {
                             mySerialPort.Open();  //abre a porta serial
                         }
-                        // Sends the whole byteTX array, not only the 8 bytes of the frame.
-                        for (int j = 0; j < byteTX.Length; j++)
+                        // Sends only the 8 bytes of the frame.
+                        for (int j = 0; j < 8; j++)
                         {
                             bNumber[0] = Convert.ToByte(byteTX[j]);//Byte para envio de dados.
                             mySerialPort.Write(bNumber, 0, 1);
                         }//For de envio de Bytes
                     }//Try
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
+                        MessageBox.Show(ClassLanguages.RetornaMensagem("Erro") + ex.Message, ClassLanguages.RetornaMensagem("Atencao"), MessageBoxButtons.OK);
                         break;
                     }
                     // The reply is read only after a fixed wait of iTimeOut milliseconds. Bytes
@@ -711,6 +712,8 @@ namespace appTIIE
                 miEspanhol.Font = new System.Drawing.Font("Segoe UI", 9F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))));
                 miIngles.Font= new System.Drawing.Font("Segoe UI", 9F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular))));
 
+                makeUpdateMultiPanel(sender, null);
+
                 makeUpdateTranslations();
                 SeveralTranslations();
                 makeIdentificationPanel();
@@ -844,16 +847,29 @@ namespace appTIIE
                 // This has to be set before ColherDados_TIIE is called, so that collecting the
                 // data takes the file path.
                 iTransmissionOrFile = 1;
-                for (int i = 0; i < IDs.Length; i++)
+                try
                 {
-                    ColherDados_TIIE(IDs[i]);
-
-                    for (int j = 0; j < dtValues.Rows.Count; j++)
+                    for (int i = 0; i < IDs.Length; i++)
                     {
-                        arq.Write(dtValues.Rows[j]["TXValue"].ToString() + "\r\n");
+                        ColherDados_TIIE(IDs[i]);
+
+                        for (int j = 0; j < dtValues.Rows.Count; j++)
+                        {
+                            arq.Write(dtValues.Rows[j]["TXValue"].ToString() + "\r\n");
+                        }
                     }
                 }
-                arq.Close();//Fecha o Arquivo
+                catch (Exception ex)
+                {
+                    // A value that cannot be collected, such as an empty password box, is reported
+                    // as in btnTX_Click, and the file is still closed.
+                    MessageBox.Show("     " + mTR("Corrompido") + ex.ToString(), mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                finally
+                {
+                    arq.Close();//Fecha o Arquivo
+                }
                 // Only the part after the last backslash is shown as the file name in the message.
                 string[] words = sfd.FileName.Split('\\');
 

@@ -228,9 +228,9 @@ namespace appTIIE
 
                             // identificar o idioma Culture="pt-BR".
                             string getLanguage = System.Globalization.CultureInfo.CurrentUICulture.Name;
-                            // pt-BR, en-US and es-ES produce a report. For any other UI culture the
-                            // text box stays empty, but the reset and save buttons below are still
-                            // enabled.
+                            // pt-BR, en-US and es-ES produce a report in their language. Any other
+                            // UI culture gets the Portuguese one, the language of the neutral
+                            // resources.
                             switch (getLanguage)
                             {
                                 //Português
@@ -391,7 +391,7 @@ namespace appTIIE
 
                                     break;
                                 default:
-                                    break;
+                                    goto case "pt-BR";
                             }
                             txtResult.Text += Environment.NewLine;
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Ports;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,6 +24,32 @@ namespace appTIIE.Tests
                 Assert.True(Ui.Field<ToolStripButton>(form, "btnRX").Enabled && Ui.Field<ToolStripButton>(form, "btnTX").Enabled
                     && Ui.Field<Button>(form, "btnStatusRun").Enabled && Ui.Field<ToolStripButton>(form, "btnPassword").Enabled);
                 Assert.Equal(new[] { "Informação" }, ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void TimerScanKeepsTheDeviceWhenASilentPortIsListedAfterIt()
+        {
+            // Only inside the device harness, whose /dev is private to this run.
+            Assert.NotNull(Environment.GetEnvironmentVariable("PTY"));
+            // /dev lists its newest entry first, so the device's link is made again after the
+            // silent port (a plain file that no serial port can open).
+            File.WriteAllText("/dev/ttyUSB1", "");
+            File.Move("/dev/ttyUSB0", "/dev/device");
+            File.Move("/dev/device", "/dev/ttyUSB0");
+            try
+            {
+                Assert.Equal(new[] { "/dev/ttyUSB0", "/dev/ttyUSB1" }, SerialPort.GetPortNames());
+                using (var ui = new Ui())
+                {
+                    FormTIIEv02 form = ui.OpenIdentified();
+
+                    Assert.Equal("/dev/ttyUSB0", Ui.Field<string>(form, "sPort"));
+                }
+            }
+            finally
+            {
+                File.Delete("/dev/ttyUSB1");
             }
         }
 
@@ -93,6 +120,25 @@ namespace appTIIE.Tests
         }
 
         [Fact]
+        public void TxThatFailsReleasesItsLog()
+        {
+            using (var ui = new Ui())
+            {
+                FormTIIEv02 form = ui.OpenIdentified();
+                string password = Ui.Field<string>(form, "sPasswordSave");
+                string log = form.readRegistry("Path") + "\\TIIE\\TIIETxView.txt";
+                ui.Answer = dialog => Ui.Fill(dialog, "txtSenha", password);
+                Ui.Field<TextBox>(form, "txtPassword").Text = "";
+                ui.Messages.Clear();
+
+                Ui.Field<ToolStripButton>(form, "btnTX").PerformClick();
+
+                Assert.Equal(new[] { "Atenção" }, ui.Messages);
+                File.AppendAllText(log, "");
+            }
+        }
+
+        [Fact]
         public void StatusShowsTheTemperaturesAndFaultLines()
         {
             using (var ui = new Ui())
@@ -106,6 +152,11 @@ namespace appTIIE.Tests
                 Assert.Contains(" - Condições de Falhas ....................................: Acionado", report);
                 Assert.Contains("   - Sensor Aberto ", report);
                 Assert.True(Ui.Field<Button>(form, "btnStatusTReset").Enabled && Ui.Field<Button>(form, "btnStatusFSave").Enabled);
+
+                // A language the program has no report for gets the Portuguese one.
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fr-FR");
+                Ui.Field<Button>(form, "btnStatusRun").PerformClick();
+                Assert.Contains(" - Medição de Temperatura .................................: " + 25.3m + " °C", Ui.Field<TextBox>(form, "txtResult").Text);
             }
         }
 

@@ -34,6 +34,10 @@ namespace appTIIE.Tests
                 string proposed = null;
                 ui.Answer = dialog => { string name = Ui.ChooseFile(dialog, path); proposed = proposed ?? name; };
 
+                // An empty password box cannot be saved: a warning, and the file stays free.
+                Ui.Field<TextBox>(form, "txtPassword").Text = "";
+                Menu(form, "miFileSave");
+                File.AppendAllText(path, "");
                 Ui.SetPageValues(form, saved);
                 Menu(form, "miFileSave");
                 Ui.SetPageValues(form, 0m, 0m, 0m, 100m, "1807", 4, 0, 1m, true, 0, false);
@@ -42,7 +46,8 @@ namespace appTIIE.Tests
                 Assert.Equal("LP" + DateTime.Now.ToString("yyMMdd") + ".TII", proposed);
                 Assert.Equal(21, File.ReadAllLines(path).Length);
                 Assert.Equal(saved, Ui.PageValues(form));
-                Assert.Equal(new[] { "Informação", "Informação" }, ui.Messages);
+                // "Save" is the file dialog asking to replace the file that the warned save began.
+                Assert.Equal(new[] { "Atenção", "Save", "Informação", "Informação" }, ui.Messages);
             }
         }
 
